@@ -118,17 +118,7 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion localRotation = Quaternion.identity;
 		public List<Transform> children = new List<Transform>();
-		Transform parentTransform;
-
-		public Transform parent
-		{
-			get { return parentTransform; }
-			set
-			{
-				parentTransform = value;
-				value.children.Add(this);
-			}
-		}
+		public Transform parent { set { value.children.Add(this); } }
 
 		public Transform Find(string path)
 		{
