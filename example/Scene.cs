@@ -1,4 +1,3 @@
-// Plays the engine's part: builds scene 0, sends the engine's messages and turns each typed line into one frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
