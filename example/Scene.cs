@@ -83,9 +83,9 @@ public class Scene
 				UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(field.FieldType);
 				asset.name = field.Name;
 				field.SetValue(script, asset);
-				if (asset is AnimationClip)
+				if (asset is AnimationClip clip)
 				{
-					script.animation.AddClip((AnimationClip)asset, asset.name);
+					script.animation.AddClip(clip, asset.name);
 				}
 			}
 		}
@@ -113,7 +113,7 @@ public class Scene
 		Input.keys = new HashSet<string>(words);
 		int at = Array.IndexOf(words, "click");
 		float x, y;
-		GUI.click = at >= 0 && at + 2 < words.Length && float.TryParse(words[at + 1], out x) && float.TryParse(words[at + 2], out y) ? new Vector3(x, y, 0) : (Vector3?)null;
+		GUI.click = at >= 0 && at + 2 < words.Length && float.TryParse(words[at + 1], out x) && float.TryParse(words[at + 2], out y) ? new Vector3(x, y, 0) : null;
 		if (Input.keys.Contains("slash"))
 		{
 			player.transform.GetComponent<Ninja>().KillZombie();
